@@ -31,6 +31,8 @@ public class LoadScene : MonoBehaviour
             async = Application.LoadLevelAsync(i);}
 		}
 		}else{
+		// "Next stage" on the finish screen counts from the stage loaded here.
+		SelectLeveL.CountLoadLvL = LastNumberLvL;
 		async = Application.LoadLevelAsync(LastNumberLvL);
 		}
 

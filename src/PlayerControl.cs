@@ -26,8 +26,7 @@ public class PlayerControl : MonoBehaviour {
 	public Texture2D Clock;
 
 	/// <summary>
-	/// Deaths in this scene load. On each death this running total, not 1, is added to the saved
-	/// death counters.
+	/// Deaths in this scene load. Each death adds 1 to the saved death counters.
 	/// </summary>
 	int Dead = 0;
 	int Score;
@@ -235,12 +234,13 @@ public class PlayerControl : MonoBehaviour {
 
 		if (hit.gameObject.tag=="dead_line") {
 			Dead++;
-			// Saving TimePlay here and again at the finish means each adds the whole CountTimePlay
-			// since the scene loaded.
-			SV.SaveString("DEAD_COUNTs",(SV.LoadInt("DEAD_COUNTs")+Dead).ToString());
-			SV.SaveString("CountDeadPlayer",(SV.LoadInt("CountDeadPlayer")+Dead).ToString());
+			// TimePlay is saved here and again at the finish, so each save adds only the seconds
+			// counted since the last one.
+			SV.SaveString("DEAD_COUNTs",(SV.LoadInt("DEAD_COUNTs")+1).ToString());
+			SV.SaveString("CountDeadPlayer",(SV.LoadInt("CountDeadPlayer")+1).ToString());
 			SV.SaveString("TimePlay",(SV.LoadInt("TimePlay")+CountTimePlay).ToString());
-			SV.SaveString("DEAD_COUNT_ENERGYs",(SV.LoadInt("DEAD_COUNT_ENERGYs")+Dead).ToString());
+			CountTimePlay = 0;
+			SV.SaveString("DEAD_COUNT_ENERGYs",(SV.LoadInt("DEAD_COUNT_ENERGYs")+1).ToString());
 		}	
 		
 		if (hit.gameObject.tag == "Energys" && Energy.EnergyON){
