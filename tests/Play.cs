@@ -19,7 +19,8 @@ static class Play
 	/// <summary>A first launch; saved gives key, value pairs stored before it.</summary>
 	public static void Launch(params string[] saved)
 	{
-		prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+		prefs = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + ".json");
+		File.Delete(prefs);
 		Reset();
 		for (int i = 0; i < saved.Length; i += 2) SV.SaveString(saved[i], saved[i + 1]);
 		Engine.Load(0);
