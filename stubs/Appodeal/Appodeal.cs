@@ -32,10 +32,6 @@ namespace AppodealAds.Unity.Api
 		public static void show(int adTypes)
 		{
 			OnScreen.Add(adTypes);
-			if (adTypes == INTERSTITIAL && interstitialListener != null)
-			{
-				interstitialListener.onInterstitialShown();
-			}
 		}
 
 		public static void hide(int adTypes)
