@@ -27,7 +27,7 @@ namespace UnityEngine
 		static Queue<Touch> touchQueue = new Queue<Touch>();
 		static HashSet<Component> started = new HashSet<Component>();
 		static List<KeyValuePair<MonoBehaviour, IEnumerator>> coroutines = new List<KeyValuePair<MonoBehaviour, IEnumerator>>();
-		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		/// <summary>Replaces the scene with a new one from the builder of that index.</summary>
 		public static void Load(int index)
@@ -163,12 +163,11 @@ namespace UnityEngine
 		static MethodInfo Find(Component component, string name)
 		{
 			Type type = component.GetType();
-			string key = type.FullName + "." + name;
 			MethodInfo method;
-			if (!methods.TryGetValue(key, out method))
+			if (!methods.TryGetValue((type, name), out method))
 			{
 				method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				methods[key] = method;
+				methods[(type, name)] = method;
 			}
 			return method;
 		}
