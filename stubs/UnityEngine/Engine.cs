@@ -26,7 +26,7 @@ namespace UnityEngine
 		internal static string typed;
 		static Queue<Touch> touchQueue = new Queue<Touch>();
 		static HashSet<Component> started = new HashSet<Component>();
-		static List<KeyValuePair<MonoBehaviour, IEnumerator>> coroutines = new List<KeyValuePair<MonoBehaviour, IEnumerator>>();
+		static List<IEnumerator> coroutines = new List<IEnumerator>();
 		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		/// <summary>Replaces the scene with a new one from the builder of that index.</summary>
@@ -54,11 +54,11 @@ namespace UnityEngine
 			Input.touches = touchQueue.Count > 0 ? new[] { touchQueue.Dequeue() } : new Touch[0];
 			if (Time.timeScale != 0) SendAll("FixedUpdate");
 			SendAll("Update");
-			foreach (KeyValuePair<MonoBehaviour, IEnumerator> coroutine in coroutines.ToArray())
+			foreach (IEnumerator coroutine in coroutines.ToArray())
 			{
-				AsyncOperation waiting = coroutine.Value.Current as AsyncOperation;
+				AsyncOperation waiting = coroutine.Current as AsyncOperation;
 				if (waiting != null && !waiting.isDone) continue;
-				if (!coroutine.Value.MoveNext()) coroutines.Remove(coroutine);
+				if (!coroutine.MoveNext()) coroutines.Remove(coroutine);
 			}
 			// Layout and repaint: the GUI runs twice a frame.
 			for (int pass = 0; pass < 2; pass++)
@@ -119,7 +119,7 @@ namespace UnityEngine
 		internal static void StartCoroutine(MonoBehaviour owner, string methodName)
 		{
 			IEnumerator routine = (IEnumerator)Find(owner, methodName).Invoke(owner, null);
-			if (routine.MoveNext()) coroutines.Add(new KeyValuePair<MonoBehaviour, IEnumerator>(owner, routine));
+			if (routine.MoveNext()) coroutines.Add(routine);
 		}
 
 		static List<Component> Scripts()
