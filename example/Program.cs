@@ -81,6 +81,14 @@ public static class Program
 			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0,-10} {1,-16} [{2:0},{3:0} {4:0}x{5:0}]{6}",
 				kind, drawn.name, drawn.rect.x, drawn.rect.y, drawn.rect.width, drawn.rect.height, text));
 		}
+		// The copies the scripts made: the engine shows them in the 3D view.
+		foreach (GameObject copy in Engine.Objects.FindAll(o => o.name.EndsWith("(Clone)")))
+		{
+			Rigidbody body = copy.GetComponent<Rigidbody>();
+			string velocity = body == null ? string.Empty : string.Format(CultureInfo.InvariantCulture, "({0:0.##},{1:0.##},{2:0.##})",
+				body.velocity.x, body.velocity.y, body.velocity.z);
+			Console.WriteLine(string.Format("  {0,-10} {1,-16} {2}", "object", copy.name, velocity).TrimEnd());
+		}
 		if (Appodeal.OnScreen.Contains(Appodeal.BANNER_BOTTOM)) Console.WriteLine("ad: banner");
 		if (Appodeal.OnScreen.Contains(Appodeal.INTERSTITIAL)) Console.WriteLine("ad: interstitial");
 	}

@@ -51,6 +51,7 @@ public static class Scenes
 	{
 		GameObject stage = new GameObject("Stage");
 		Add<SizeGUI>(stage);
+		Add<DeadWindow>(stage);
 		GameObject music = new GameObject("Music") { tag = "Music_obj" };
 		music.AddComponent<AudioSource>();
 		GamePause pause = Add<GamePause>(stage);

@@ -31,6 +31,9 @@ public class AboutShield : MonoBehaviour {
 	public static int Buy_Shield_3;
 
 	void Awake() {
+		// A static keeps its value across scene loads: each menu load applies the shield again,
+		// after MainMenuS.Start reloads FullEnergy without it.
+		FlagGiveShield = true;
 		GiveShield = SV.LoadInt("GiveShield");
 		
 		Buy_Shield_1 = SV.LoadInt("Buy_Shield_1");

@@ -241,6 +241,7 @@ public class PlayerControl : MonoBehaviour {
 			SV.SaveString("TimePlay",(SV.LoadInt("TimePlay")+CountTimePlay).ToString());
 			CountTimePlay = 0;
 			SV.SaveString("DEAD_COUNT_ENERGYs",(SV.LoadInt("DEAD_COUNT_ENERGYs")+1).ToString());
+			DeadWindow.ShowDeadWindow = true;
 		}	
 		
 		if (hit.gameObject.tag == "Energys" && Energy.EnergyON){

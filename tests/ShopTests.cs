@@ -108,6 +108,16 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void EquippedShieldIsAppliedAgainAfterAStage()
+	{
+		Play.Menu("LvL1_open", "1", "GiveShield", "1", "DEAD_COUNT_ENERGYs", "40");
+		Play.ToStage(1);
+		Play.Hit("dead_line");
+		Play.Click("GoMenu");
+		Assert.Equal(35, MainMenuS.FullEnergy);
+	}
+
+	[Fact]
 	public void EnergyAndBeaconsCostATenthMoreEachBuy()
 	{
 		Play.Menu("HEAD_SCOREs", "10000", "DEAD_COUNT_ENERGYs", "37");

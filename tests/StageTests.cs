@@ -72,6 +72,13 @@ public class StageTests
 		Assert.Equal(7, Play.Saved("DEAD_COUNTs"));
 		Assert.Equal(10, Play.Saved("DEAD_COUNT_ENERGYs"));
 		Assert.Equal(3, Play.Saved("CountDeadPlayer"));
+		Assert.NotNull(Play.Button("GoMenu"));
+		Assert.Null(Play.Button("PauseSkin"));
+		Assert.Null(Play.Button("JumpButtonSkin"));
+		Play.Click("Repeat");
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.Null(Play.Button("Repeat"));
+		Assert.NotNull(Play.Button("JumpButtonSkin"));
 	}
 
 	[Theory]
@@ -179,8 +186,9 @@ public class StageTests
 		Play.Menu("LvL1_open", "1", "CountDeadPlayer", deathsBefore.ToString());
 		SystemInfo.operatingSystem = os;
 		Play.ToStage(1);
-		Engine.Run(1);
 		Play.Hit("dead_line");
+		Play.Click("Repeat");
+		Engine.Run(1);
 		Play.Hit("finish");
 		Assert.Equal(ad == 0 ? 0 : 1, Appodeal.OnScreen.Count);
 		Assert.True(ad == 0 || Appodeal.OnScreen.Contains(ad));
