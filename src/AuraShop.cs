@@ -53,9 +53,9 @@ public class AuraShop : MonoBehaviour {
             // Stores the swipe distance as start minus end, so a leftward swipe gives a positive
             // value. Example: began at x=600, ended at x=400, giving 200.
             DeltaPositionEnd.x = DeltaPositionBegan.x - DeltaPositionEnd.x;
-            // The swipe is only recorded here; OnGUI consumes it and clears the flag, so one swipe
-            // turns at most one page.
-            HasTouch = true;
+            // The swipe is only recorded here, and only while this page is shown; OnGUI consumes it
+            // and clears the flag, so one swipe turns at most one page.
+            HasTouch = Shop.shop_window == 101;
         }
     }
 	

@@ -48,10 +48,10 @@ public class Help : MonoBehaviour
     {
         // Only the first touch is tracked, and its y is dropped, so a mostly vertical drag still
         // counts by its horizontal travel alone.
-        if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Began)
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
         {
             DeltaPositionBegan = new Vector2(Input.GetTouch(0).position.x, 0);
-        } else if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Ended)
+        } else if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
         {
             DeltaPositionEnd = new Vector2(Input.GetTouch(0).position.x, 0);
             // After this line DeltaPositionEnd.x holds the horizontal travel, start minus end, not
@@ -62,8 +62,8 @@ public class Help : MonoBehaviour
             // Update only records the swipe and OnGUI acts on it, because OnGUI can run several
             // times per frame and would otherwise turn more than one page. OnGUI clears the flag
             // only when the travel is past 150 pixels, so a short tap leaves it set until the next
-            // swipe replaces the travel.
-            HasTouch = true;
+            // swipe replaces the travel. A swipe that ends on another page is not kept.
+            HasTouch = MainMenuS.window_m == 6;
         }
     }
 

@@ -37,20 +37,20 @@ GetAS = GetComponent<AudioSource>();
 
 void Update ()
 	{
-	// The non-short-circuit & still runs GetTouch(0) when there are no touches. This depends on
-	// the touchCount test being evaluated first in the same expression.
-	if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Began)
+	// && reads touch 0 only when there is one.
+	if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 			{ 
 			DeltaPositionBegan = new Vector2(Input.GetTouch(0).position.x, 0);
 			}
-		 else if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Ended) 
+		 else if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended) 
 			{
 			DeltaPositionEnd = new Vector2(Input.GetTouch(0).position.x, 0);
 			// The stored x becomes begin minus end, so a finger moving right to left gives a
 			// positive delta. Starting at 600 and lifting at 400 gives 200, which OnGUI reads as a
 			// swipe to the next item.
 			DeltaPositionEnd.x = DeltaPositionBegan.x - DeltaPositionEnd.x;		  
-			HasTouch = true;
+			// Only a swipe that ends while this page is shown is handed to OnGUI.
+			HasTouch = Shop.Other_window;
 			}
 	}
 

@@ -58,16 +58,16 @@ public class SelectLeveL : MonoBehaviour {
 	/// because only the X distance decides a swipe.
 	/// </summary>
 	void Update (){
-		if(Input.touchCount>0&Input.GetTouch(0).phase==TouchPhase.Began){
+		if(Input.touchCount>0&&Input.GetTouch(0).phase==TouchPhase.Began){
 			DeltaPositionBegan=new Vector2(Input.GetTouch(0).position.x,0);
-		}else if(Input.touchCount>0&Input.GetTouch(0).phase==TouchPhase.Ended){	
+		}else if(Input.touchCount>0&&Input.GetTouch(0).phase==TouchPhase.Ended){	
 			DeltaPositionEnd=new Vector2(Input.GetTouch(0).position.x,0);
 			// Start minus end, so a finger moving right to left gives a positive value (next
 			// stage) and left to right a negative one. Example: start 900, end 600 gives 300.
 			DeltaPositionEnd.x=DeltaPositionBegan.x-DeltaPositionEnd.x;
-			// Signals OnGUI that a finished swipe is waiting. OnGUI clears the flag only when the
-			// swipe passes the threshold.
-			HasTouch=true;
+			// Signals OnGUI that a swipe finished on this page is waiting. OnGUI clears the flag
+			// only when the swipe passes the threshold.
+			HasTouch=MainMenuS.window_m==2;
 		}
 	}
 	/// <summary>

@@ -14,7 +14,7 @@ public class SelectModuL : MonoBehaviour
 
 	private void Update()
 	{
-		if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Began)
+		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 		{
 			// Only x is kept; the swipe test compares horizontal travel alone, so vertical
 			// movement never changes the selection.
@@ -23,15 +23,15 @@ public class SelectModuL : MonoBehaviour
 			// start only, and never counts as a swipe.
 			return;
 		}
-		if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Ended)
+		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
 		{
 			this.DeltaPositionEnd = new Vector2(Input.GetTouch(0).position.x, 0f);
 			// Stored as start minus end, so a right-to-left swipe gives a positive value. Example:
 			// begin at 600 and end at 400 gives 200, which moves to the next module.
 			this.DeltaPositionEnd.x = this.DeltaPositionBegan.x - this.DeltaPositionEnd.x;
-			// HasTouch is a one-shot flag that OnGUI consumes. A short swipe leaves it set, so a
-			// later release on a page that is not shown is handled the next time the page draws.
-			this.HasTouch = true;
+			// HasTouch is a one-shot flag that OnGUI consumes, set only for a swipe that ends while
+			// this page is shown.
+			this.HasTouch = MainMenuS.window_m == 3;
 		}
 	}
 

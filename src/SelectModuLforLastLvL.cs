@@ -14,19 +14,19 @@ public class SelectModuLforLastLvL : MonoBehaviour
 
 	private void Update()
 	{
-		if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Began)
+		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 		{
 			this.DeltaPositionBegan = new Vector2(Input.GetTouch(0).position.x, 0f);
 			// A touch that begins and ends in the same frame is recorded as a start only, so it
 			// never triggers a swipe.
 			return;
 		}
-		if (Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Ended)
+		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
 		{
 			this.DeltaPositionEnd = new Vector2(Input.GetTouch(0).position.x, 0f);
 			// Start minus end: swiping left by 200 pixels gives +200 and moves to the next module.
 			this.DeltaPositionEnd.x = this.DeltaPositionBegan.x - this.DeltaPositionEnd.x;
-			this.HasTouch = true;
+			this.HasTouch = MainMenuS.window_m == 31;
 		}
 	}
 

@@ -43,15 +43,15 @@ public class ShieldShop : MonoBehaviour {
 		// Records only the x of touch 0 at its start. At its end, DeltaPositionEnd.x becomes start
 		// minus end, so a swipe to the left gives a positive value. Starting at x 600 and ending
 		// at x 400 gives 200.
-		if (Input.touchCount > 0  & Input.GetTouch(0).phase == TouchPhase.Began) {
+		if (Input.touchCount > 0  && Input.GetTouch(0).phase == TouchPhase.Began) {
     		DeltaPositionBegan = new Vector2(Input.GetTouch(0).position.x, 0);
-    	} else if (Input.touchCount > 0  & Input.GetTouch(0).phase == TouchPhase.Ended) {
+    	} else if (Input.touchCount > 0  && Input.GetTouch(0).phase == TouchPhase.Ended) {
     		DeltaPositionEnd = new Vector2(Input.GetTouch(0).position.x, 0);
     		DeltaPositionEnd.x = DeltaPositionBegan.x - DeltaPositionEnd.x;
     		
-    		// HasTouch stays set until a swipe longer than 150 pixels is used in OnGUI. A shorter
-    		// one leaves it true, and the next touch end overwrites the distance.
-    		HasTouch = true;
+    		// Set only while this page is shown. It stays set until a swipe longer than 150 pixels
+    		// is used in OnGUI. A shorter one leaves it true, and the next touch end overwrites it.
+    		HasTouch = Shop.shop_window == 201;
     	}
 	}
 	

@@ -90,19 +90,17 @@ public class Shop : MonoBehaviour {
 	void Update() {
 		
 		// Record only the horizontal start of the first touch; the swipe test uses x alone.
-		// Non-short-circuit & still evaluates GetTouch(0) when touchCount is zero, so that call
-		// runs on frames with no touch.
-		if(Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Began) {
+		// && reads touch 0 only when there is one.
+		if(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) {
 			DeltaPositionBegan = new Vector2(Input.GetTouch(0).position.x, 0);
 		
-		} else if(Input.touchCount > 0 & Input.GetTouch(0).phase == TouchPhase.Ended) {
+		} else if(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended) {
 			DeltaPositionEnd = new Vector2(Input.GetTouch(0).position.x, 0);
 			// Stored as begin minus end, so a leftward swipe gives a positive value. Example:
 			// start at 600, end at 400, result 200, which shows the next module.
 			DeltaPositionEnd.x = DeltaPositionBegan.x - DeltaPositionEnd.x;
-			// Consumed in OnGUI only while the module tab is open; if the swipe ends on another
-			// tab, the flag stays set until that tab is shown again.
-			HasTouch  = true;
+			// Set only when the swipe ends while the module tab is open, where OnGUI consumes it.
+			HasTouch  = MainMenuS.window_m == 4 && Moduls_window;
 		}
 	}
 	

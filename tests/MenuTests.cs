@@ -132,6 +132,7 @@ public class MenuTests
 		Play.Click("Begin");
 		Play.Click("Arrow_left");
 		Assert.Contains("Этап 1", Play.Shown("Label_stage"));
+		Assert.DoesNotContain("at SelectLeveL.Update(", Play.Errors);
 		Engine.Swipe(900, 600);
 		Engine.Run(0.1f);
 		Assert.Contains("Этап 2", Play.Shown("Label_stage"));
@@ -158,6 +159,7 @@ public class MenuTests
 		Play.Click("Modul");
 		Play.Click("Arrow_right");
 		Assert.Contains("Modul_2_open", Play.Shown("Modul_2_open"));
+		Assert.DoesNotContain("at SelectModuL.Update(", Play.Errors);
 		Play.Click("GO");
 		Assert.Equal(3, Application.loadedLevel);
 		Assert.Equal("Modul_2(Clone)", Play.Player.name);
@@ -182,6 +184,7 @@ public class MenuTests
 		Play.Menu("LastLvL", "4");
 		Play.Click("LoadLastLvL");
 		Assert.Equal(31, MainMenuS.window_m);
+		Assert.DoesNotContain("at SelectModuLforLastLvL.Update(", Play.Errors);
 		Play.Click("GO");
 		Assert.Equal(4, Application.loadedLevel);
 		Assert.False(MainMenuS.PressLoadLastLvL);
@@ -210,6 +213,7 @@ public class MenuTests
 		Play.Menu();
 		Play.Click("Helps");
 		Assert.Contains("Coints(Валюта игры)", Play.Shown("Label_Name"));
+		Assert.DoesNotContain("at Help.Update(", Play.Errors);
 		Play.Click("Arrow_left");
 		Assert.Single(Play.Shown("JumpPlatform"));
 		Play.Click("Arrow_right");

@@ -15,6 +15,13 @@ using Xunit;
 static class Play
 {
 	static string prefs;
+	static StringWriter errors;
+
+	/// <summary>What the scripts' messages threw since the launch, as the engine reports it.</summary>
+	public static string Errors
+	{
+		get { return errors.ToString(); }
+	}
 
 	/// <summary>A first launch; saved gives key, value pairs stored before it.</summary>
 	public static void Launch(params string[] saved)
@@ -74,6 +81,7 @@ static class Play
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		SystemInfo.operatingSystem = "Linux";
 		PlayerPrefs.Open(prefs);
+		Console.SetError(errors = new StringWriter());
 		Scenes.Register();
 	}
 

@@ -11,6 +11,7 @@ public class ShopTests
 		Play.Click("Shops");
 		Play.Click("Arrow_right");
 		Assert.Contains("23000", Play.Shown("Label_cost"));
+		Assert.DoesNotContain("at Shop.Update(", Play.Errors);
 		Play.Click("Buy");
 		Assert.Equal(37000, Play.Saved("HEAD_SCOREs"));
 		Assert.Equal(1, Play.Saved("modul_2_open"));
@@ -85,6 +86,7 @@ public class ShopTests
 		Play.Click("Upgrade");
 		Play.Click("Shield");
 		Play.Click("Arrow_right");
+		Assert.DoesNotContain("at ShieldShop.Update(", Play.Errors);
 		Play.Click("Buy");
 		Assert.Equal(1, Play.Saved("Buy_Shield_2"));
 		Assert.Equal(0, Play.Saved("HEAD_SCOREs"));
@@ -124,6 +126,7 @@ public class ShopTests
 		Play.Click("Shops");
 		Play.Click("Other");
 		Assert.Contains("2000", Play.Shown("Label_cost"));
+		Assert.DoesNotContain("at OtherShop.Update(", Play.Errors);
 		Play.Click("Buy");
 		Assert.Equal(27, Play.Saved("DEAD_COUNT_ENERGYs"));
 		Assert.Equal(8000, Play.Saved("HEAD_SCOREs"));

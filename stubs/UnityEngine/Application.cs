@@ -50,9 +50,11 @@ namespace UnityEngine
 
 		public static int touchCount { get { return touches.Length; } }
 
+		/// <summary>As on the device, a touch that is not there is an error.</summary>
 		public static Touch GetTouch(int index)
 		{
-			return index < touches.Length ? touches[index] : default(Touch);
+			if (index >= touches.Length) throw new System.ArgumentException("Index out of bounds.");
+			return touches[index];
 		}
 	}
 
