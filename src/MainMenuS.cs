@@ -121,10 +121,9 @@ public class MainMenuS : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		bool o = true;
 		// Nothing on the menu is drawn or clickable unless there is a connection and the start
 		// bonus flag equals 1.
-		if (ChekInternet.HasNET == o && StartBonus.ShowStartBonus == 1) {
+		if (ChekInternet.HasNET && StartBonus.ShowStartBonus == 1) {
 		//лого возле кнопок
 		GUI.DrawTexture(new Rect(Screen.width-SizeGUI.COMPANY_NAME+2,Screen.height-SizeGUI.COMPANY_NAME-8, SizeGUI.COMPANY_NAME,SizeGUI.COMPANY_NAME), Company_name);
 		

@@ -458,7 +458,7 @@ public class PlayerControl : MonoBehaviour {
 					// CreateMajak limits placement to one beacon per scene load. The count drops
 					// both in memory and in saved data.
 					if (CreateMajak == false){
-						GameObject MajakInstant = Instantiate(Majak,transform.position+new Vector3(0,3,-1),Quaternion.identity)as GameObject;
+						Instantiate(Majak,transform.position+new Vector3(0,3,-1),Quaternion.identity);
 						MainMenuS.MAJAK_COUNT = SV.InCode(SV.DeCode(MainMenuS.MAJAK_COUNT)-1);
 						SV.SaveString("MAJAK_COUNT",((SV.LoadInt("MAJAK_COUNT")-1).ToString()));
 						PlayerAS.PlayOneShot(MajakAudio, 1.0f);

@@ -37,10 +37,9 @@ public class SelectModuL : MonoBehaviour
 
 	private void OnGUI()
 	{
-		bool check_net = true;
 		// Single & evaluates both sides; the whole page, the Back button included, is hidden while
 		// the cached connection flag is false.
-		if (MainMenuS.window_m == 3 & ChekInternet.HasNET == check_net)
+		if (MainMenuS.window_m == 3 & ChekInternet.HasNET)
 		{
 			// The body runs only when i equals CountLoadLvL, so it draws once when CountLoadLvL is
 			// at least 1 and never when it is 0 or below.

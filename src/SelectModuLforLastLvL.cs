@@ -32,9 +32,8 @@ public class SelectModuLforLastLvL : MonoBehaviour
 
 	private void OnGUI()
 	{
-		bool check_net = true;
 		// Nothing is drawn, including Back, unless the cached connection flag is true.
-		if (MainMenuS.window_m == 31 & ChekInternet.HasNET == check_net)
+		if (MainMenuS.window_m == 31 & ChekInternet.HasNET)
 		{
 			GUI.Box(new Rect(10f, (float)(SizeGUI.SCORE_BOARD_H + 6), (float)(Screen.width - 15), (float)(Screen.height - 15)), string.Empty);
 			GUI.Box(new Rect(10f, (float)(SizeGUI.SCORE_BOARD_H + 6), (float)(Screen.width - 15), (float)(Screen.height - 15)), string.Empty);
