@@ -47,16 +47,16 @@ public class SelectModuL : MonoBehaviour
 			{
 				if (SelectLeveL.CountLoadLvL == i)
 				{
-					GUI.Box(new Rect(10f, (float)(SizeGUI.SCORE_BOARD_H + 6), (float)(Screen.width - 15), (float)(Screen.height - 15)), string.Empty);
-					GUI.Box(new Rect(10f, (float)(SizeGUI.SCORE_BOARD_H + 6), (float)(Screen.width - 15), (float)(Screen.height - 15)), string.Empty);
+					GUI.Box(new Rect(10f, SizeGUI.SCORE_BOARD_H + 6, Screen.width - 15, Screen.height - 15), string.Empty);
+					GUI.Box(new Rect(10f, SizeGUI.SCORE_BOARD_H + 6, Screen.width - 15, Screen.height - 15), string.Empty);
 					GUI.skin = this.Arrow_left;
-					if (GUI.Button(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f - (float)Screen.width / 5.8f / 4f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 5.8f, (float)Screen.height / 1.9f), string.Empty))
+					if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f - Screen.width / 5.8f / 4f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 5.8f, Screen.height / 1.9f), string.Empty))
 					{
 						this.Count_Arrow_ModuL--;
 						this.GetAS.PlayOneShot(this.Click_Button, 2f);
 					}
 					GUI.skin = this.Arrow_right;
-					if (GUI.Button(new Rect((float)(Screen.width / 2) + (float)Screen.width / 1.6f / 2f - (float)Screen.width / 5.8f / 1.33f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 5.8f, (float)Screen.height / 1.9f), string.Empty))
+					if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 1.6f / 2f - Screen.width / 5.8f / 1.33f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 5.8f, Screen.height / 1.9f), string.Empty))
 					{
 						this.Count_Arrow_ModuL++;
 						this.GetAS.PlayOneShot(this.Click_Button, 2f);
@@ -86,9 +86,9 @@ public class SelectModuL : MonoBehaviour
 					}
 					if (this.Count_Arrow_ModuL == 1 & Shop.Modul_1open == 1)
 					{
-						GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_1_open);
+						GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_1_open);
 						GUI.skin = this.GO;
-						if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+						if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 						{
 							// Connection state is refreshed just before loading; the level is
 							// loaded only when the refreshed flag is true.
@@ -104,9 +104,9 @@ public class SelectModuL : MonoBehaviour
 					}
 					if (this.Count_Arrow_ModuL == 2 & Shop.Modul_2open == 1)
 					{
-						GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_2_open);
+						GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_2_open);
 						GUI.skin = this.GO;
-						if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+						if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 						{
 							ChekInternet.HasConnection();
 							if (ChekInternet.HasNET)
@@ -118,9 +118,9 @@ public class SelectModuL : MonoBehaviour
 					}
 					else if (this.Count_Arrow_ModuL == 2 & Shop.Modul_2open == 0 && Shop.Modul_3open == 1)
 					{
-						GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_3_open);
+						GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_3_open);
 						GUI.skin = this.GO;
-						if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+						if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 						{
 							ChekInternet.HasConnection();
 							if (ChekInternet.HasNET)
@@ -132,9 +132,9 @@ public class SelectModuL : MonoBehaviour
 					}
 					if (this.Count_Arrow_ModuL == 3 & Shop.Modul_3open == 1)
 					{
-						GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_3_open);
+						GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_3_open);
 						GUI.skin = this.GO;
-						if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+						if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 						{
 							ChekInternet.HasConnection();
 							if (ChekInternet.HasNET)
@@ -149,7 +149,7 @@ public class SelectModuL : MonoBehaviour
 			GUI.skin = this.Back;
 			// Back plays the click and sets window_m to 2; the early return stops this method from
 			// drawing anything further for this event.
-			if (GUI.Button(new Rect(15f, (float)(Screen.height - SizeGUI.SIZE_NAVIAGTION - 7), (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+			if (GUI.Button(new Rect(15f, Screen.height - SizeGUI.SIZE_NAVIAGTION - 7, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 			{
 				this.GetAS.PlayOneShot(this.Click_Button, 2f);
 				MainMenuS.window_m = 2;

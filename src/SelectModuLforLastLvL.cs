@@ -35,16 +35,16 @@ public class SelectModuLforLastLvL : MonoBehaviour
 		// Nothing is drawn, including Back, unless the cached connection flag is true.
 		if (MainMenuS.window_m == 31 & ChekInternet.HasNET)
 		{
-			GUI.Box(new Rect(10f, (float)(SizeGUI.SCORE_BOARD_H + 6), (float)(Screen.width - 15), (float)(Screen.height - 15)), string.Empty);
-			GUI.Box(new Rect(10f, (float)(SizeGUI.SCORE_BOARD_H + 6), (float)(Screen.width - 15), (float)(Screen.height - 15)), string.Empty);
+			GUI.Box(new Rect(10f, SizeGUI.SCORE_BOARD_H + 6, Screen.width - 15, Screen.height - 15), string.Empty);
+			GUI.Box(new Rect(10f, SizeGUI.SCORE_BOARD_H + 6, Screen.width - 15, Screen.height - 15), string.Empty);
 			GUI.skin = this.Arrow_left;
-			if (GUI.Button(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f - (float)Screen.width / 5.8f / 4f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 5.8f, (float)Screen.height / 1.9f), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f - Screen.width / 5.8f / 4f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 5.8f, Screen.height / 1.9f), string.Empty))
 			{
 				this.Count_Arrow_ModuL--;
 				this.GetAS.PlayOneShot(this.Click_Button, 2f);
 			}
 			GUI.skin = this.Arrow_right;
-			if (GUI.Button(new Rect((float)(Screen.width / 2) + (float)Screen.width / 1.6f / 2f - (float)Screen.width / 5.8f / 1.33f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 5.8f, (float)Screen.height / 1.9f), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2 + Screen.width / 1.6f / 2f - Screen.width / 5.8f / 1.33f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 5.8f, Screen.height / 1.9f), string.Empty))
 			{
 				this.Count_Arrow_ModuL++;
 				this.GetAS.PlayOneShot(this.Click_Button, 2f);
@@ -73,9 +73,9 @@ public class SelectModuLforLastLvL : MonoBehaviour
 			}
 			if (this.Count_Arrow_ModuL == 1 & Shop.Modul_1open == 1)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_1_open);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_1_open);
 				GUI.skin = this.GO;
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 				{
 					// The connection is rechecked on press, so a stale flag shown in the page
 					// condition cannot start a module.
@@ -91,9 +91,9 @@ public class SelectModuLforLastLvL : MonoBehaviour
 			}
 			if (this.Count_Arrow_ModuL == 2 & Shop.Modul_2open == 1)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_2_open);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_2_open);
 				GUI.skin = this.GO;
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 				{
 					ChekInternet.HasConnection();
 					if (ChekInternet.HasNET)
@@ -105,9 +105,9 @@ public class SelectModuLforLastLvL : MonoBehaviour
 			}
 			else if (this.Count_Arrow_ModuL == 2 & Shop.Modul_2open == 0 && Shop.Modul_3open == 1)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_3_open);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_3_open);
 				GUI.skin = this.GO;
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 				{
 					ChekInternet.HasConnection();
 					if (ChekInternet.HasNET)
@@ -119,9 +119,9 @@ public class SelectModuLforLastLvL : MonoBehaviour
 			}
 			if (this.Count_Arrow_ModuL == 3 & Shop.Modul_3open == 1)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2) - (float)Screen.width / 1.6f / 2f, (float)(Screen.height / 2) - (float)Screen.height / 1.9f / 2f, (float)Screen.width / 1.6f, (float)Screen.height / 1.9f), this.Modul_3_open);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 1.6f / 2f, Screen.height / 2 - Screen.height / 1.9f / 2f, Screen.width / 1.6f, Screen.height / 1.9f), this.Modul_3_open);
 				GUI.skin = this.GO;
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2), (float)(Screen.height / 2) + (float)Screen.height / 1.9f / 2f + 12f, (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+				if (GUI.Button(new Rect(Screen.width / 2 - SizeGUI.SIZE_NAVIAGTION / 2, Screen.height / 2 + Screen.height / 1.9f / 2f + 12f, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 				{
 					ChekInternet.HasConnection();
 					if (ChekInternet.HasNET)
@@ -132,7 +132,7 @@ public class SelectModuLforLastLvL : MonoBehaviour
 				}
 			}
 			GUI.skin = this.Back;
-			if (GUI.Button(new Rect(15f, (float)(Screen.height - SizeGUI.SIZE_NAVIAGTION - 7), (float)SizeGUI.SIZE_NAVIAGTION, (float)SizeGUI.SIZE_NAVIAGTION), string.Empty))
+			if (GUI.Button(new Rect(15f, Screen.height - SizeGUI.SIZE_NAVIAGTION - 7, SizeGUI.SIZE_NAVIAGTION, SizeGUI.SIZE_NAVIAGTION), string.Empty))
 			{
 				this.GetAS.PlayOneShot(this.Click_Button, 2f);
 				// Returns to window 1, unlike SelectModuL, which returns to window 2.
